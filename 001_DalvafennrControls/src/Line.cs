@@ -13,6 +13,41 @@ namespace Dalvafen.nrControls
 	public partial class Line : Control
 	{
 		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		private float lineWidth = 1.0f;
+		private DashStyle lineStyle = DashStyle.Solid;
+		private Direction direction = Direction.Down;
+		private LineCap startCap = LineCap.Flat;
+		private LineCap endCap = LineCap.Flat;
+		private DashCap dashCap = DashCap.Flat;
+
+		// Geometry that SetRegion computes and the path builders and OnPaint read.
+		private PointF midPoint, startPoint, endPoint;
+		private bool landscape;
+		private float lineLength, sin, cos, HperW, WperH, diagonalAngle, mulAngle;
+		private float mulX, mulY, startAdjust, endAdjust;
+
+		public Line()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// The geometry divides by Width and Height, so the control has a size before any
+		/// property setter builds its region.
+		/// </summary>
+		protected override Size DefaultSize
+		{
+			get
+			{
+				return new Size(100, 100);
+			}
+		}
+
+		/// <summary> 
 		/// Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose( bool disposing )

@@ -332,6 +332,7 @@ namespace LineTest
 			this.line.Size = new System.Drawing.Size(264, 160);
 			this.line.StartCap = System.Drawing.Drawing2D.LineCap.Round;
 			this.line.TabIndex = 7;
+			this.line.Click += new System.EventHandler(this.line_Click);
 			// 
 			// Form1
 			// 

@@ -8,6 +8,24 @@ namespace Dalvafen.nrControls
 {
 	public partial class nrButton : System.Windows.Forms.Button
 	{
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.Container components = null;
+
+        Shape shape;
+        Direction direction;
+        // Created with the button, so it exists before the first property is set.
+        nrDrawing nrd = new nrDrawing();
+        bool pressed;
+        bool mouseHover;
+        Rectangle textRect;
+
+        public nrButton()
+        {
+            InitializeComponent();
+        }
+
 		protected override void Dispose(bool disposing)
 		{
 			if(disposing && components != null)
@@ -245,6 +263,28 @@ namespace Dalvafen.nrControls
             mouseHover = false;
 
             base.OnMouseLeave(eventargs);
+        }
+
+        void SetTextRect(Graphics graphics)
+        {
+            // The text is measured with this paint's Graphics, then placed in the client area:
+            // TextAlign's column gives x and its row gives y.
+            Size size = Size.Ceiling(graphics.MeasureString(this.Text, this.Font));
+            Rectangle rect = ClientRectangle;
+            int x = rect.Left;
+            int y = rect.Top;
+
+            if ((TextAlign & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0)
+                x += (rect.Width - size.Width) / 2;
+            else if ((TextAlign & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0)
+                x = rect.Right - size.Width;
+
+            if ((TextAlign & (ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight)) != 0)
+                y += (rect.Height - size.Height) / 2;
+            else if ((TextAlign & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0)
+                y = rect.Bottom - size.Height;
+
+            textRect = new Rectangle(x, y, size.Width, size.Height);
         }
 
         protected override void OnPaint(PaintEventArgs pevent)

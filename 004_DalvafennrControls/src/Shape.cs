@@ -106,6 +106,59 @@ namespace Dalvafen.nrControls
         }
 
         /// <summary>
+        /// The diamond does not turn: 0 top, 1 left, 2 bottom, 3 right, the order Draw3DDiamond
+        /// shades.
+        /// </summary>
+        void SetDiamondPoints()
+        {
+            diamondPoints = new Point[] {
+                new Point(rectCenter, rectMiddle - rectMin),
+                new Point(rectCenter - rectMin, rectMiddle),
+                new Point(rectCenter, rectMiddle + rectMin),
+                new Point(rectCenter + rectMin, rectMiddle) };
+        }
+
+        // The shapes below are given pointing Up, in units of rectMin from the centre, with the
+        // apex or tip first and the rest anticlockwise, the order the Draw3D routines shade.
+        void SetTrianglePoints()
+        {
+            trianglePoints = TurnPoints(new PointF[] {
+                new PointF(0, -1), new PointF(-1, 1), new PointF(1, 1) });
+        }
+
+        void SetPentagonPoints()
+        {
+            pentagonPoints = TurnPoints(new PointF[] {
+                new PointF(0, -1), new PointF(-1, 0), new PointF(-1, 1), new PointF(1, 1),
+                new PointF(1, 0) });
+        }
+
+        void SetArrowPoints()
+        {
+            arrowPoints = TurnPoints(new PointF[] {
+                new PointF(0, -1), new PointF(-1, 0), new PointF(-0.5f, 0), new PointF(-0.5f, 1),
+                new PointF(0.5f, 1), new PointF(0.5f, 0), new PointF(1, 0) });
+        }
+
+        /// <summary>
+        /// Scales the points of a shape pointing Up by rectMin and turns them about the centre the
+        /// way direction says, an eighth of a turn clockwise on screen per step. A diagonal shape is
+        /// also shrunk by 1/sqrt(2), so that its corners stay inside the client rectangle.
+        /// </summary>
+        Point[] TurnPoints(PointF[] points)
+        {
+            // Eighth turns from Up, in the order of the Direction values.
+            int turns = new int[] { 0, 4, 6, 2, 7, 1, 5, 3 }[(int)direction];
+            float scale = rectMin * (turns % 2 == 0 ? 1 : (float)Math.Sqrt(0.5));
+            Matrix matrix = new Matrix();
+            matrix.Translate(rectCenter, rectMiddle);
+            matrix.Rotate(45 * turns);
+            matrix.Scale(scale, scale);
+            matrix.TransformPoints(points);
+            return Array.ConvertAll(points, Point.Round);
+        }
+
+        /// <summary>
         /// Paints the edge as three nested rings, one pixel apart, moving inward. The outer ring
         /// lights the upper-left quarter and shades the lower-right; each inner ring widens its
         /// arcs by 15 degrees at both ends, so the tones blend along the diagonal instead of
