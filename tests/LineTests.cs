@@ -26,9 +26,7 @@ namespace Dalvafen.nrControls.Tests
         // A point beside the middle of the line, off its axis by the given distance.
         PointF BesideMiddle(float distance)
         {
-            float length = (float)Math.Sqrt(line.Width * line.Width + line.Height * line.Height);
-            return new PointF(line.Width / 2f - distance * line.Height / length,
-                line.Height / 2f + distance * line.Width / length);
+            return LineRegionTests.Along(line.Width, line.Height, 0, 0, 0.5f, distance);
         }
 
         [Fact]
@@ -121,7 +119,7 @@ namespace Dalvafen.nrControls.Tests
             return line;
         }
 
-        static PointF Along(float sx, float sy, float ex, float ey, float t, float off)
+        internal static PointF Along(float sx, float sy, float ex, float ey, float t, float off)
         {
             float length = (float)Math.Sqrt((ex - sx) * (ex - sx) + (ey - sy) * (ey - sy));
             return new PointF(sx + t * (ex - sx) - off * (ey - sy) / length, sy + t * (ey - sy) + off * (ex - sx) / length);
