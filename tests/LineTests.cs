@@ -180,6 +180,26 @@ namespace Dalvafen.nrControls.Tests
             Assert.False(line.Region.IsVisible(107, 19));
         }
 
+        // A 100 x 400 control, LineWidth 20: a SquareAnchor end cap is a square of half-side
+        // 1.15 * 20 = 23 about the end, which AdjustPoint moves to t = 0.8. Turned with the line,
+        // its two outer corners are in the region.
+        [Theory]
+        [InlineData(Direction.LowerRight, 100, 400, 0, 0)]
+        [InlineData(Direction.LowerLeft, 0, 400, 100, 0)]
+        [InlineData(Direction.UpperRight, 100, 0, 0, 400)]
+        [InlineData(Direction.UpperLeft, 0, 0, 100, 400)]
+        public void DiagonalCapsTurnWithTheLine(Direction direction, float sx, float sy, float ex, float ey)
+        {
+            Line line = new Line();
+            line.Size = new Size(100, 400);
+            line.LineWidth = 20;
+            line.Direction = direction;
+            line.EndCap = LineCap.SquareAnchor;
+
+            Assert.True(line.Region.IsVisible(Along(sx, sy, ex, ey, 0.85f, 21)));
+            Assert.True(line.Region.IsVisible(Along(sx, sy, ex, ey, 0.85f, -21)));
+        }
+
         [Fact]
         public void RegionFollowsResize()
         {

@@ -68,7 +68,7 @@ namespace Dalvafen.nrControls
 		#endregion
 
 		[Category("Apperance"),
-			DefaultValue("1.0f"),
+			DefaultValue(1.0f),
 			Description("Line width")]
 			public float LineWidth
 		{
@@ -85,7 +85,7 @@ namespace Dalvafen.nrControls
 		}
 
 		[Category("Apperance"),
-			DefaultValue("DashStyle.Solid"),
+			DefaultValue(DashStyle.Solid),
 			Description("Line dash style.")]
 			public DashStyle LineStyle
 		{
@@ -102,7 +102,7 @@ namespace Dalvafen.nrControls
 		}
 
 		[Category("Apperance"),
-			DefaultValue("Direction.Down"),
+			DefaultValue(Direction.Down),
 			Description("Direction")]
 			public Direction Direction
 		{
@@ -119,7 +119,7 @@ namespace Dalvafen.nrControls
 		}
 
 		[Category("Apperance"),
-			DefaultValue("LineCap.Flat"),
+			DefaultValue(LineCap.Flat),
 			Description("Cap style for beginning of line")]
 			public LineCap StartCap
 		{
@@ -135,7 +135,7 @@ namespace Dalvafen.nrControls
 			}
 		}
 		[Category("Apperance"),
-			DefaultValue("LineCap.Flat"),
+			DefaultValue(LineCap.Flat),
 			Description("Cap style for end of line")]
 			public LineCap EndCap
 		{
@@ -151,7 +151,7 @@ namespace Dalvafen.nrControls
 			}
 		}
 		[Category("Apperance"),
-			DefaultValue("DashCap.Flat"),
+			DefaultValue(DashCap.Flat),
 			Description("The cap style to use at the end of dashes that make up the line.")]
 			public DashCap DashCap
 		{
@@ -182,10 +182,13 @@ namespace Dalvafen.nrControls
 
 			// The region is the line body joined with both end shapes, so clicks and painting fall
 			// only on the drawn line.
-			Region rgn = new Region(GetLinePath());
-			rgn.Union(GetCapPath(true));
-			rgn.Union(GetCapPath(false));
-			Region = rgn;
+			using (GraphicsPath linePath = GetLinePath(), startCapPath = GetCapPath(true), endCapPath = GetCapPath(false))
+			{
+				Region rgn = new Region(linePath);
+				rgn.Union(startCapPath);
+				rgn.Union(endCapPath);
+				Region = rgn;
+			}
 		}
 		/// <summary>
 		/// Everything here comes from Width and Height, so it must run again whenever the size
@@ -204,7 +207,7 @@ namespace Dalvafen.nrControls
 			cos = Width / lineLength;
 			HperW = (float)Height / (float)Width;
 			WperH = (float)Width / (float)Height;
-			diagonalAngle = (float)Math.Tanh( HperW );
+			diagonalAngle = (float)Math.Atan( HperW );
 			// A value of 0 marks a straight direction; its sign tells Rotate which way to turn
 			// diagonal caps.
 			mulAngle = 0.0f;
@@ -494,14 +497,14 @@ namespace Dalvafen.nrControls
 				mulTmpX = -mulX;
 				mulTmpY = -mulY;
 			}
-			// On a diagonal, every cap except a round one is enlarged by 15 percent, and its
-			// rotation angle by the same factor.
+			// On a diagonal, every cap except a round one is enlarged by 15 percent. Its rotation
+			// angle stays the line's own, so the cap lines up with the line.
 			float rateForDiagonal = 1.0f;
 			if ( mulAngle != 0.0f )
 				if ( capStyle != LineCap.Round && capStyle != LineCap.RoundAnchor )
 					rateForDiagonal = 1.15f;
 			adjust *= rateForDiagonal;
-			float diagAngle = diagonalAngle * rateForDiagonal;
+			float diagAngle = diagonalAngle;
 			switch( capStyle )
 			{
 				case LineCap.Square:
@@ -646,6 +649,7 @@ namespace Dalvafen.nrControls
 			// The line is drawn between the adjusted endpoints, so the pen's own caps land inside
 			// the region that SetRegion built.
 			e.Graphics.DrawLine(pen, startPoint, endPoint);			
+			pen.Dispose();
 		}
 	}
 }

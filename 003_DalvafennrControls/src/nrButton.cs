@@ -89,12 +89,14 @@ namespace Dalvafen.nrControls
                 nrd.SetPath(path);
 
                 Region = new Region(path);
+                path.Dispose();
             }
         }
 
         void DrawEllipse(Graphics graphics)
         {
-            graphics.FillEllipse(new SolidBrush(this.BackColor), ClientRectangle);
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                graphics.FillEllipse(backBrush, ClientRectangle);
 
             // The outline is inset one pixel on each side. For example, a 100x40 client area gives
             // a 98x38 ellipse at (1,1).
@@ -164,7 +166,8 @@ namespace Dalvafen.nrControls
 
             // BackColor is filled first so that any hover or press overlay and the outline are
             // drawn over it.
-            graphics.FillPolygon(new SolidBrush(this.BackColor), points);
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                graphics.FillPolygon(backBrush, points);
 
 
             if (FlatStyle == FlatStyle.Flat)
@@ -307,7 +310,8 @@ namespace Dalvafen.nrControls
             else
                 DrawPolygon(pevent.Graphics);
 
-            pevent.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), textRect);
+            using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                pevent.Graphics.DrawString(this.Text, this.Font, textBrush, textRect);
         }
     }
 }
