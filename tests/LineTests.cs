@@ -190,10 +190,9 @@ namespace Dalvafen.nrControls.Tests
         [InlineData(Direction.UpperLeft, 0, 0, 100, 400)]
         public void DiagonalCapsTurnWithTheLine(Direction direction, float sx, float sy, float ex, float ey)
         {
-            Line line = new Line();
+            Line line = NewLine(direction);
             line.Size = new Size(100, 400);
             line.LineWidth = 20;
-            line.Direction = direction;
             line.EndCap = LineCap.SquareAnchor;
 
             Assert.True(line.Region.IsVisible(Along(sx, sy, ex, ey, 0.85f, 21)));
