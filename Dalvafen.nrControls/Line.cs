@@ -205,8 +205,8 @@ namespace Dalvafen.nrControls
 			// line.
 			sin = Height / lineLength;
 			cos = Width / lineLength;
-			HperW = (float)Height / (float)Width;
-			WperH = (float)Width / (float)Height;
+			HperW = (float)Height / Width;
+			WperH = (float)Width / Height;
 			diagonalAngle = (float)Math.Atan( HperW );
 			// A value of 0 marks a straight direction; its sign tells Rotate which way to turn
 			// diagonal caps.
@@ -504,7 +504,6 @@ namespace Dalvafen.nrControls
 				if ( capStyle != LineCap.Round && capStyle != LineCap.RoundAnchor )
 					rateForDiagonal = 1.15f;
 			adjust *= rateForDiagonal;
-			float diagAngle = diagonalAngle;
 			switch( capStyle )
 			{
 				case LineCap.Square:
@@ -514,7 +513,7 @@ namespace Dalvafen.nrControls
 					// rotated only for diagonal directions.
 					rc = new RectangleF(point.X - adjust, point.Y - adjust, adjust * 2, adjust * 2);
 					if ( mulAngle != 0 )
-						path.AddPolygon( Rotate( point, diagAngle, rc ) );
+						path.AddPolygon( Rotate( point, diagonalAngle, rc ) );
 					else
 						path.AddRectangle( rc );
 					break;
@@ -530,7 +529,7 @@ namespace Dalvafen.nrControls
 					points[2] = new PointF( point.X, point.Y + adjust );
 					points[3] = new PointF( point.X + adjust, point.Y );
 					if ( mulAngle != 0 )
-						points = Rotate( point, diagAngle, points );
+						points = Rotate( point, diagonalAngle, points );
 					path.AddPolygon( points );
 					break;
 				// An arrow head sits past the adjusted endpoint, offset by its length along the
@@ -572,7 +571,7 @@ namespace Dalvafen.nrControls
 						points[1] = new PointF( point.X, point.Y + adjust/2 );
 						points[2] = new PointF( point.X - adjust, point.Y );
 						if ( mulAngle != 0 )
-							points = Rotate( point, diagAngle, points );
+							points = Rotate( point, diagonalAngle, points );
 						path.AddPolygon( points );
 					}
 					else
@@ -582,7 +581,7 @@ namespace Dalvafen.nrControls
 						points[1] = new PointF( point.X, point.Y + adjust/2 );
 						points[2] = new PointF( point.X + adjust, point.Y );
 						if ( mulAngle != 0 )
-							points = Rotate( point, diagAngle, points );
+							points = Rotate( point, diagonalAngle, points );
 						path.AddPolygon( points );
 					}
 					break;
