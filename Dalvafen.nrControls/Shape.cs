@@ -79,7 +79,7 @@ namespace Dalvafen.nrControls
                 rectMiddle = (this.ClientRectangle.Top + this.ClientRectangle.Height / 2);
                 // Half of the shorter side keeps the polygons inside a non-square rectangle. For a
                 // 100x60 client area the centre is (50,30) and rectMin is 30.
-                rectMin = (int)Math.Min(this.ClientRectangle.Height, this.ClientRectangle.Width) / 2;
+                rectMin = Math.Min(this.ClientRectangle.Height, this.ClientRectangle.Width) / 2;
                 switch (shape)
                 {
                     // Rectangle, and any other value, adds nothing to the path.
@@ -184,9 +184,9 @@ namespace Dalvafen.nrControls
                 br = thinLightestPen;
             }
 
-            // Inflating by zero only copies the client rectangle, so the Inflate calls below
-            // shrink the copy and never the shared field.
-            Rectangle rect = Rectangle.Inflate(this.ClientRectangle, 0, 0);
+            // Rectangle is a value type, so the Inflate calls below shrink this copy and never
+            // the shared field.
+            Rectangle rect = this.ClientRectangle;
 
             graphics.DrawArc(tl, rect, 180, 90);
             graphics.DrawArc(br, rect, 0, 90);
