@@ -113,7 +113,7 @@ namespace LineTest
 
     private void numLineWidth_ValueChanged(object sender, System.EventArgs e)
     {
-      line.LineWidth = (float) (decimal) numLineWidth.Value;
+      line.LineWidth = (float) numLineWidth.Value;
     }
 
     private void line_Click(object sender, System.EventArgs e)
